@@ -17,7 +17,7 @@ public class missile : MonoBehaviour
 
 	public virtual void Fire() 
 	{
-		float num = Mathf.Infinity;
+		float minSqrDistance = Mathf.Infinity;
 
 		foreach (GameObject item in GameObject.FindGameObjectsWithTag("Target"))
 		{
@@ -25,9 +25,9 @@ public class missile : MonoBehaviour
 
 			// Squared distance keeps the order of distances without a square root; ties keep the
 			// first target found, and with no tagged objects _target stays as it was.
-			if (!(sqrMagnitude >= num))
+			if (sqrMagnitude < minSqrDistance)
 			{
-				num = sqrMagnitude;
+				minSqrDistance = sqrMagnitude;
 				_target = item.transform;
 			}
 		}
