@@ -35,7 +35,7 @@ public class missile : MonoBehaviour
 
 	public virtual void FixedUpdate() 
 	{
-		if (!(_target == null | _rigidbody == null)) 
+		if (_target != null && _rigidbody != null)
 		{
 			_rigidbody.velocity = transform.forward * _velocity;
 			// Zero offset when on the target gives a degenerate look rotation.
