@@ -47,6 +47,6 @@ public class missile : MonoBehaviour
 
 	public virtual void OnCollisionEnter(Collision collision)
 	{
-		UnityEngine.Object.Destroy(transform.gameObject);
+		Destroy(transform.gameObject);
 	}
 }
