@@ -20,7 +20,7 @@ public static class Mathf
 
 public class Object
 {
-	public static void Destroy(Object obj) => GameObject.scene.Remove((GameObject)obj);
+	public static void Destroy(GameObject obj) => GameObject.scene.Remove(obj);
 }
 
 public class MonoBehaviour : Object
@@ -32,7 +32,7 @@ public class Collision
 {
 }
 
-public class GameObject : Object
+public class GameObject
 {
 	public static List<GameObject> scene = [];
 	public string tag;
@@ -47,7 +47,7 @@ public class GameObject : Object
 	public static List<GameObject> FindGameObjectsWithTag(string tag) => scene.FindAll(o => o.tag == tag);
 }
 
-public class Transform : Object
+public class Transform
 {
 	public GameObject gameObject;
 	public Rigidbody rigidbody;
@@ -56,7 +56,7 @@ public class Transform : Object
 	public Vector3 forward => Vector3.Transform(Vector3.UnitZ, rotation);
 }
 
-public class Rigidbody : Object
+public class Rigidbody
 {
 	public Transform transform;
 	public Vector3 velocity;
